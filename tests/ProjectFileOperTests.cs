@@ -78,14 +78,15 @@ namespace LANNOLOR.Amelia.ProjectLoaderPFS.Tests
             newProject.ProjectModulesReaders[ProjectFileReaderEnum.ResultView].SetWriteData(
                 new Dictionary<string, IProjectData> { { ResultViewConst.ResultViewRootKey, resultView } }, ModuleRootNodeModelType.HD);
             Assert.True(newProject.Write(path));
-            Assert.Equal(new[] { $"[{ProjectConst.RootSectionName}]", "   [ResultsView]", "      type = 1", "   EndSect  // ResultsView",
+            Assert.Equal(new[] { $"[{ProjectConst.RootSectionName}]", $"   [{ResultViewConst.ResultViewRootKey}]", "      type = 1",
+                $"   EndSect  // {ResultViewConst.ResultViewRootKey}",
                 $"EndSect  // {ProjectConst.RootSectionName}" }, File.ReadAllLines(path));
         }
 
         [Theory]
         [InlineData("[Other]", "EndSect")]
         [InlineData("// empty")]
-        [InlineData("[MIKE_URBAN]", "   no keyword", "EndSect")]
+        [InlineData("[" + ProjectConst.RootSectionName + "]", "   no keyword", "EndSect")]
         public void RefusesFileWithoutRootSectionOrWithMalformedLine(params string[] lines)
         {
             Assert.Throws<InvalidDataException>(() => CreateWithAllReaders().Read(WriteFile(lines)));
